@@ -25,11 +25,8 @@ namespace NoTreeStump
         /// </summary>
         public void Awake()
         {
-            // get the current assembly.
-            var assembly = Assembly.GetExecutingAssembly();
-
             // patch all methods in this assembly.
-            _harmony.PatchAll(assembly);
+            _harmony.PatchAll(Assembly.GetExecutingAssembly());
         }
 
         /// <summary>
